@@ -1,0 +1,7 @@
+namespace SilentImageUtilities
+{
+   /// <summary>
+   /// QUICK and FULL are the only two formatting choices offered.
+   /// </summary>
+   public enum FormatMethod { QUICK, FULL };
+}

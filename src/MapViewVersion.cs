@@ -1,0 +1,12 @@
+namespace SilentImageUtilities
+{
+	public enum MapViewVersion
+	{
+		/// <summary>
+		/// Explicit numbers keep stored or compared values stable if members are reordered.
+		/// </summary>
+		Professional = 0,
+		Recreational = 1,
+		SilentImage  = 2
+	}
+}

@@ -1,0 +1,21 @@
+namespace SilentImageUtilities
+{
+	//Data structure to represent the comparison operator to use with a search terms value.
+	public enum SearchComparisonOperator
+	{
+		/// <summary>
+		/// Defined and NotDefined need no comparison value; the rest compare against one.
+		/// </summary>
+		Defined,
+		NotDefined,
+		LT,
+		GT,
+		LTE,
+		GTE,
+		NE,
+		Equals,
+		Contains,
+		StartsWith,
+		EndsWith
+	}
+}
