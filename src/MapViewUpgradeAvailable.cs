@@ -30,6 +30,9 @@ namespace SilentImageUtilities
             // Required for Windows Form Designer support
             //
             InitializeComponent();
+            // Enter views the updates: without this the first button in the tab order, Remind
+            // Me Later, would have the focus and take Enter itself.
+            this.ActiveControl = this.btnViewUpgrades;
             // This runs after InitializeComponent, so it replaces the title the designer code
             // sets.
             this.Text = MapViewConstants.APPNAME;
