@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.IO;
 using SilentImageUtilities;
 
@@ -17,12 +18,13 @@ namespace Example
             {
                 drives.Add(Path.GetFullPath(drivePath));
             }
-            if (drives.AllDrives().Count == 0)
+            ArrayList allDrives = drives.AllDrives();
+            if (allDrives.Count == 0)
             {
                 Console.WriteLine(MapViewConstants.CARD_NOTFOUND);
                 return;
             }
-            foreach (Drive drive in drives.AllDrives())
+            foreach (Drive drive in allDrives)
             {
                 Console.WriteLine("{0} [{1}] CALBEMEX: {2}, CALBEMEX images: {3}, DCIM: {4}, DCIM images: {5}",
                     drive.name, drive.volumnName, drive.bIsCalbemex, drive.bHasCalbemexImages, drive.bIsDcim, drive.bHasDcimImages);
