@@ -149,11 +149,11 @@ namespace SilentImageUtilities
                     return false;
                 }
             }
-            if (isCalbemex == CalbemexSpec.IsCalbemex && hasImages == ImageSpec.HasImages && drive.bHasCalbemexImages == false)
+            if (isCalbemex == CalbemexSpec.IsCalbemex && hasImages == ImageSpec.HasImages && drive.bHasCalbemexImages == false && drive.bHasDcimImages == false)
             {
                 return false;
             }
-            if (isCalbemex == CalbemexSpec.IsCalbemex && hasImages == ImageSpec.HasNoImages && drive.bHasCalbemexImages == true)
+            if (isCalbemex == CalbemexSpec.IsCalbemex && hasImages == ImageSpec.HasNoImages && (drive.bHasCalbemexImages || drive.bHasDcimImages))
             {
                 return false;
             }

@@ -113,6 +113,19 @@ namespace SilentImageUtilities.Tests
             }
         }
 
+        [Fact]
+        public void ARecnxCardWithDcimImagesIsACalbemexCardWithImages()
+        {
+            using (Cards cards = new Cards())
+            {
+                DriveList list = new DriveList();
+                list.Add(cards.Make("recnx", "DCIM/100RECNX/b.jpg"));
+
+                Assert.Equal("recnx", Names(list.SearchForDrives(DriveList.CalbemexSpec.IsCalbemex, DriveList.ImageSpec.HasImages)));
+                Assert.Equal(0, list.CountDrives(DriveList.CalbemexSpec.IsCalbemex, DriveList.ImageSpec.HasNoImages));
+            }
+        }
+
         /// <summary>
         /// The card folder names of the drives, in order
         /// </summary>
