@@ -46,7 +46,7 @@ namespace SilentImageUtilities
         /// <summary>
         /// The value of a left greater than right check
         /// </summary>
-        public const   int COMPARE_GREATER_THAN = -1;
+        public const   int COMPARE_GREATER_THAN = 1;
         /// <summary>
         /// The value in milli-seconds of the Slideshow Timer
         /// </summary>
