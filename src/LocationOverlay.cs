@@ -233,9 +233,9 @@ namespace SilentImageUtilities
         /// <summary>
         /// Reads text in the "name-desc-res-(x,y)" format written by LocationToString, then adds it
         /// as a location. Text that is malformed makes IndexOf, Substring or Convert throw an
-        /// exception, and that entry is dropped without any error.
+        /// exception; that entry is then not added and false is returned.
         /// </summary>
-        public void ParseLocation(string str)
+        public bool ParseLocation(string str)
         {
             int start = 0, next = 0;
 
@@ -287,8 +287,9 @@ namespace SilentImageUtilities
             }
             catch (Exception)
             {
-                // error, skip
+                return false;
             }
+            return true;
         }
     }
 }

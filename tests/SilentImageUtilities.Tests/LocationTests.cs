@@ -12,7 +12,7 @@ namespace SilentImageUtilities.Tests
         [Fact]
         public void ALocationReadsBackFromItsText()
         {
-            overlay.ParseLocation(new Location("Creek Stand", "Oak tree", 2, new Point(40, 60)).LocationToString());
+            Assert.True(overlay.ParseLocation(new Location("Creek Stand", "Oak tree", 2, new Point(40, 60)).LocationToString()));
             overlay.ParseLocation(new Location().LocationToString());
 
             Location creek = overlay.GetLocation(0);
@@ -31,6 +31,8 @@ namespace SilentImageUtilities.Tests
             overlay.ParseLocation("Creek-Oak-two-(40,60)");
             overlay.ParseLocation("Creek-Oak-2-(40,60");
             overlay.ParseLocation("Creek-Oak-2-40,60)");
+
+            Assert.False(overlay.ParseLocation(new Location("Creek", "Oak-tree", 2, new Point(40, 60)).LocationToString()));
 
             Assert.Equal(0, overlay.GetSize());
         }
