@@ -93,9 +93,11 @@ namespace SilentImageUtilities
             }
             
 
+            MailMessage mail = null;
+            SmtpClient smtp = null;
             try
             {
-                MailMessage mail = new MailMessage();
+                mail = new MailMessage();
                 mail.From = new MailAddress(fromAddress, fromName);
                 foreach (string emailToString in emailTo.Split(new char[]{','}))
                 {
@@ -112,7 +114,7 @@ namespace SilentImageUtilities
                         mail.Attachments.Add(attachment);
                     }
                 }
-                SmtpClient smtp = new SmtpClient();
+                smtp = new SmtpClient();
                 smtp.Host = server;
                 if (!(string.IsNullOrEmpty(port)))
                 {
@@ -153,6 +155,19 @@ namespace SilentImageUtilities
                     errorText = e.Message;
                 }
                 return false;
+            }
+            finally
+            {
+                if (smtp != null)
+                {
+                    smtp.Dispose();
+                }
+                if (mail != null)
+                {
+                    // Close the attachment files (Mono's MailMessage.Dispose leaves them open)
+                    mail.Attachments.Dispose();
+                    mail.Dispose();
+                }
             }
 
             return true;

@@ -34,6 +34,7 @@ namespace SilentImageUtilities.Tests
                     Assert.Contains("\r\n\r\nSee the attachment.\r\n", message.Data);
                     Assert.Contains("filename=" + Path.GetFileName(attachment), message.Data);
                     Assert.Contains(Convert.ToBase64String(Encoding.ASCII.GetBytes("camera log")), message.Data);
+                    File.WriteAllText(attachment, "the attachment is closed");
                 }
             }
             finally
@@ -54,8 +55,11 @@ namespace SilentImageUtilities.Tests
 
             Assert.Throws<ArgumentException>(() => email.SendEmail("a@example.com", "s", "b", null, "n", "", "localhost", closedPort, "", "", false, out errorText));
             Assert.Throws<ArgumentException>(() => email.SendEmail("a@example.com", "s", "b", null, "n", "f@example.com", "", closedPort, "", "", false, out errorText));
-            Assert.False(email.SendEmail("a@example.com", "s", "b", null, "n", "f@example.com", "localhost", closedPort, "", "", false, out errorText));
+            string attachment = Path.GetTempFileName();
+            Assert.False(email.SendEmail("a@example.com", "s", "b", new List<string> { attachment }, "n", "f@example.com", "localhost", closedPort, "", "", false, out errorText));
             Assert.NotEqual("", errorText);
+            File.WriteAllText(attachment, "the attachment is closed");
+            File.Delete(attachment);
         }
 
         [Fact]
