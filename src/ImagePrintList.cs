@@ -62,8 +62,9 @@ namespace SilentImageUtilities
             {
                 // Dimensions are converted to float so that the aspect-ratio division below keeps
                 // its fraction.
-                float iHeight = System.Drawing.Image.FromFile(sFile).Height;
-                float iWidth = System.Drawing.Image.FromFile(sFile).Width;
+                System.Drawing.Image image = System.Drawing.Image.FromFile(sFile);
+                float iHeight = image.Height;
+                float iWidth = image.Width;
 
                 float iPrintedHeight = iHeight;
                 float iPrintedWidth = iWidth;
@@ -109,7 +110,8 @@ namespace SilentImageUtilities
                     iPrintedWidth = iPrintedHeight / fRatio;
 
                 }
-                ev.Graphics.DrawImage(System.Drawing.Image.FromFile(sFile), 0, 0, iPrintedWidth, iPrintedHeight);
+                ev.Graphics.DrawImage(image, 0, 0, iPrintedWidth, iPrintedHeight);
+                image.Dispose();
                 // Each job is a single page. Print starts a new job for the next path.
                 ev.HasMorePages = false;
             }
