@@ -399,6 +399,7 @@ namespace SilentImageUtilities
                     infoRoot.AppendChild(appNode);
 
                     doc.Save(xmlPath);
+                    retVal = true;
                 }
             }
             else
@@ -433,6 +434,7 @@ namespace SilentImageUtilities
                 root.AppendChild(appNode);
 
                 doc.Save(xmlPath);
+                retVal = true;
             }
 
             return retVal;
