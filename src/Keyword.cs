@@ -161,9 +161,8 @@ namespace SilentImageUtilities
 
                 // reset values ptr
                 values.Clear();
-                // The test is "> 0" rather than ">= 0", so a string that starts with " | " is not
-                // split at that point. That leading text stays inside the first value.
-                while (nextTokenIndex > 0)
+                // A string that starts with " | " has an empty first value.
+                while (nextTokenIndex >= 0)
                 {
                     // parse the string containing up to the next seperator and add it to the array list
                     string temp = data.Substring(strStartIndex, nextTokenIndex - strStartIndex);
