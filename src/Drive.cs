@@ -42,15 +42,14 @@ namespace SilentImageUtilities
             if (Directory.Exists(digitalCameraDirectory))
             {
                 bIsDcim = true;
-                string searchDirectory = GetDigitalCameraDirectory(drivePath);
                 GlobalFunctions.ErrorModes oldErrorModes = GlobalFunctions.SetErrorMode(GlobalFunctions.ErrorModes.SEM_FAILCRITICALERRORS);
-                bHasDcimImages = HasJpegs(searchDirectory) || HasVideos(searchDirectory);
+                bHasDcimImages = HasJpegs(digitalCameraDirectory) || HasVideos(digitalCameraDirectory);
                 // This drive isn't CALBEMEX, but it has images, and might contain a CALBEMEX folder (including when the file system is EXFAT)
                 // so examine the directory names in DCIM looking for a directory structure that represents
                 // a CALBEMEX Scout or Explorer (the folder name ends with RECNX after three leading characters)
                 if (bIsCalbemex == false && bHasDcimImages)
                 {
-                    string[] dcimFolders = Directory.GetDirectories(searchDirectory);
+                    string[] dcimFolders = Directory.GetDirectories(digitalCameraDirectory);
                     foreach (string s in dcimFolders)
                     {
                         string folderName = Path.GetFileName(s);
