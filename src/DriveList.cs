@@ -24,8 +24,7 @@ namespace SilentImageUtilities
         public void Populate()
         {
             mDrives.Clear();
-            var logicalDrives = Directory.GetLogicalDrives();
-            foreach (string drivePath in logicalDrives)
+            foreach (string drivePath in Directory.GetLogicalDrives())
             {
                 if (Drive.IsThumbDrive(drivePath))
                 {
