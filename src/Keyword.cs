@@ -191,20 +191,20 @@ namespace SilentImageUtilities
 
                 // either we didn't find any seperators, or we've reached the end of the 
                 // seperators, so add whats left to the array list
-                string temp1 = data.Substring(strStartIndex, strEndIndex - strStartIndex);
-                bool tempFIsHidden = false;
-                if (temp1.Length > HIDDEN_STRING.Length)
+                string lastValue = data.Substring(strStartIndex, strEndIndex - strStartIndex);
+                bool fLastIsHidden = false;
+                if (lastValue.Length > HIDDEN_STRING.Length)
                 {
-                    if (temp1.EndsWith(HIDDEN_STRING, StringComparison.OrdinalIgnoreCase))
+                    if (lastValue.EndsWith(HIDDEN_STRING, StringComparison.OrdinalIgnoreCase))
                     {
-                        tempFIsHidden = true;
-                        temp1 = temp1.Substring(0, (temp1.Length - HIDDEN_STRING.Length));
+                        fLastIsHidden = true;
+                        lastValue = lastValue.Substring(0, (lastValue.Length - HIDDEN_STRING.Length));
                     }
                 }
-                PossibleValue tempPV;
-                tempPV.ValueString = temp1;
-                tempPV.IsHidden = tempFIsHidden;
-                values.Add(tempPV);
+                PossibleValue lastPV;
+                lastPV.ValueString = lastValue;
+                lastPV.IsHidden = fLastIsHidden;
+                values.Add(lastPV);
             }
             return values;
         }
@@ -320,13 +320,13 @@ namespace SilentImageUtilities
                     chosenValueString = rawValue.Substring(0, firstBracketIndex);
                     if (rawValue.Length > firstBracketIndex+2)
                     {
-                        String tempString2 = rawValue.Substring(firstBracketIndex+2);
-                        int secondBracketIndex = tempString2.IndexOf("]", StringComparison.Ordinal);
+                        String afterFirstBracket = rawValue.Substring(firstBracketIndex+2);
+                        int secondBracketIndex = afterFirstBracket.IndexOf("]", StringComparison.Ordinal);
                         // The number must have at least one character before the "]". Anything
                         // after the first "]" is ignored.
                         if (secondBracketIndex > 0)
                         {
-                            fParseError = (!Double.TryParse(tempString2.Substring(0, secondBracketIndex), out chosenValueDouble));
+                            fParseError = (!Double.TryParse(afterFirstBracket.Substring(0, secondBracketIndex), out chosenValueDouble));
                         }
                         else
                         {
