@@ -195,7 +195,7 @@ namespace SilentImageUtilities
             int count = 0;
             foreach (Location od in locs)
             {
-                if (od.name.ToLower(CultureInfo.InvariantCulture).CompareTo(str.ToLower(CultureInfo.InvariantCulture)) == 0)
+                if (od.name.ToLower(CultureInfo.InvariantCulture).CompareTo(str.ToLower(CultureInfo.InvariantCulture)) == MapViewConstants.COMPARE_EQUAL)
                 {
                     res = count;
                 }

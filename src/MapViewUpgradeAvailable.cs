@@ -321,7 +321,7 @@ namespace SilentImageUtilities
         /// </summary>
         public int CompareTo(MapViewVersionData rhs)
         {
-            int result = 0;
+            int result = MapViewConstants.COMPARE_EQUAL;
             if (this.versionNumber != null)
             {
                 if (rhs.versionNumber != null)
