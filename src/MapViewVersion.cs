@@ -1,10 +1,10 @@
 namespace SilentImageUtilities
 {
+	/// <summary>
+	/// Explicit numbers keep stored or compared values stable if members are reordered.
+	/// </summary>
 	public enum MapViewVersion
 	{
-		/// <summary>
-		/// Explicit numbers keep stored or compared values stable if members are reordered.
-		/// </summary>
 		Professional = 0,
 		Recreational = 1,
 		SilentImage  = 2
