@@ -102,8 +102,7 @@ namespace SilentImageUtilities
             {
                 // The text has the form "name-desc-res-(x,y)", for example "Camera Location
                 // 1-Description-0-(-10,-10)". ParseLocation splits this text on "-", so a name or
-                // description that contains "-" will not round-trip correctly, and neither will
-                // negative coordinates.
+                // description that contains "-" will not round-trip correctly.
                 return String.Format(CultureInfo.CurrentCulture,
                     "{0}-{1}-{2}-({3},{4})", 
                     this.name, this.desc, this.res, this.pt.X, this.pt.Y);
