@@ -22,7 +22,7 @@ namespace SilentImageUtilities
         /// </summary>
         public const   int JPG_BUFFER_SIZE = 4096;// in bytes
         /// <summary>
-        /// Winode Constant for a type of drive removable
+        /// Win32 Constant for a type of drive removable
         /// </summary>
         public const   int DRIVE_REMOVABLE = 2;
         /// <summary>
